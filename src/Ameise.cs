@@ -1,0 +1,98 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Ant hazard. While it is not cooling down, touching a rescuable creature costs that creature 15
+/// health and plays a growl.
+/// </summary>
+public class Ameise : MonoBehaviour
+{
+	private void Start()
+	{
+		this.anim = base.GetComponent<Animator>();
+		// The Animator picks its movement pattern from this inspector value.
+		this.anim.SetInteger("MoveType", this.moveType);
+	}
+
+	private void OnTriggerEnter2D(Collider2D coll)
+	{
+		// This blocks repeat hits for one second after any contact, so a creature lingering in the
+		// trigger is not drained every frame.
+		if (!this.inAction)
+		{
+			bool flag = false;
+			if (coll.gameObject.tag == "Rene")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(15, false);
+			}
+			if (coll.gameObject.tag == "Suzy")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<Suzy>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "BumblePete")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "HubertFly")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "ButterflyPenny")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "TinyTina")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "BettyBee")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "StinkySteve")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
+			}
+			// The growl plays only when a known creature was hit. Other tags still start the
+			// cooldown below.
+			if (flag)
+			{
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Ameise_Grrrr, base.transform.position);
+			}
+			// The cooldown starts on every entry that passes the check, not only after a hit.
+			base.StartCoroutine(this.InActionProgress());
+		}
+	}
+
+	/// <summary>
+	/// Clears the cooldown one second after contact.
+	/// </summary>
+	private IEnumerator InActionProgress()
+	{
+		yield return new WaitForSeconds(1f);
+		this.inAction = false;
+		yield break;
+	}
+
+	public int moveType;
+
+	private Animator anim;
+
+	private bool inAction;
+}

@@ -1,0 +1,97 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Fish hazard. It deals 15 damage to a known creature on trigger contact, with a one-second
+/// cooldown.
+/// </summary>
+public class Fischy : MonoBehaviour
+{
+	private void Start()
+	{
+		this.anim = base.GetComponent<Animator>();
+		// The Animator picks its swim pattern from this inspector value.
+		this.anim.SetInteger("MoveType", this.moveType);
+	}
+
+	private void OnTriggerEnter2D(Collider2D coll)
+	{
+		// This one-second lockout stops one contact from landing repeated hits.
+		if (!this.inAction)
+		{
+			bool flag = false;
+			if (coll.gameObject.tag == "Rene")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(15, false);
+			}
+			if (coll.gameObject.tag == "Suzy")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<Suzy>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "BumblePete")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "HubertFly")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "ButterflyPenny")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "TinyTina")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "BettyBee")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "StinkySteve")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
+			}
+			// The sound plays only for tagged creatures. Any other collider still runs the
+			// cooldown.
+			if (flag)
+			{
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Fischy_Knurren, base.transform.position);
+			}
+			// Started for every entry that passes the check, matched or not.
+			base.StartCoroutine(this.InActionProgress());
+		}
+	}
+
+	/// <summary>
+	/// Lets the fish hurt again after one second.
+	/// </summary>
+	private IEnumerator InActionProgress()
+	{
+		yield return new WaitForSeconds(1f);
+		this.inAction = false;
+		yield break;
+	}
+
+	public int moveType;
+
+	private Animator anim;
+
+	private bool inAction;
+}

@@ -1,0 +1,97 @@
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// Hornet hazard. It deals 15 damage to a known creature on trigger contact, with a one-second
+/// cooldown.
+/// </summary>
+public class Hornisse : MonoBehaviour
+{
+	private void Start()
+	{
+		this.anim = base.GetComponent<Animator>();
+		// The Animator selects the flight pattern from this inspector value.
+		this.anim.SetInteger("MoveType", this.moveType);
+	}
+
+	private void OnTriggerEnter2D(Collider2D coll)
+	{
+		// Blocks further hits for one second, so staying in contact does not hit every frame.
+		if (!this.inAction)
+		{
+			bool flag = false;
+			if (coll.gameObject.tag == "Rene")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(15, false);
+			}
+			if (coll.gameObject.tag == "Suzy")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<Suzy>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "BumblePete")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "HubertFly")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "ButterflyPenny")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "TinyTina")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "BettyBee")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
+			}
+			if (coll.gameObject.tag == "StinkySteve")
+			{
+				flag = true;
+				this.inAction = true;
+				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
+			}
+			// The angry buzz plays only if one of the listed creatures was hit.
+			if (flag)
+			{
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Hornisse_Pissed, base.transform.position);
+			}
+			// The cooldown begins on any entry that passes the check, including untagged
+			// colliders.
+			base.StartCoroutine(this.InActionProgress());
+		}
+	}
+
+	/// <summary>
+	/// The hornet can hurt again one second after contact.
+	/// </summary>
+	private IEnumerator InActionProgress()
+	{
+		yield return new WaitForSeconds(1f);
+		this.inAction = false;
+		yield break;
+	}
+
+	public int moveType;
+
+	private Animator anim;
+
+	private bool inAction;
+}
