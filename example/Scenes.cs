@@ -117,7 +117,7 @@ public static class Scenes
     }
 
     /// <summary>A rolling character: body, sprite, animation, collider, and its script's sprites.</summary>
-    static T Character<T>(string name, string tag, float x, int spriteCount) where T : Players
+    public static T Character<T>(string name, string tag, float x, int spriteCount) where T : Players
     {
         GameObject go = Solid(name, x);
         go.tag = tag;
@@ -137,7 +137,7 @@ public static class Scenes
         return heart;
     }
 
-    static GameObject Solid(string name, float x)
+    public static GameObject Solid(string name, float x)
     {
         GameObject go = Make(name);
         go.transform.position = new Vector3(x, 0, 0);
@@ -145,7 +145,7 @@ public static class Scenes
         return go;
     }
 
-    static GameObject Trigger(string name, float x)
+    public static GameObject Trigger(string name, float x)
     {
         GameObject go = Solid(name, x);
         go.GetComponent<Collider2D>().isTrigger = true;

@@ -111,7 +111,7 @@ namespace UnityEngine
         {
             obj.destroyed = true;
             GameObject go = obj as GameObject;
-            if (go != null)
+            if (!ReferenceEquals(go, null))
             {
                 foreach (Component component in go.components) component.destroyed = true;
                 objects.Remove(go);
