@@ -19,20 +19,20 @@ public static class Scenes
         switch (sceneName)
         {
             case "LevelMenu":
-                Camera();
+                CameraAndSound();
                 BuildLevelMenu();
                 break;
             case "Level1":
-                BuildLevel1(Camera());
+                BuildLevel1(CameraAndSound());
                 break;
             case "GameWonMenu":
-                Camera();
+                CameraAndSound();
                 Make("GameFinished").AddComponent<GameFinished>();
                 break;
         }
     }
 
-    static GameObject Camera()
+    static GameObject CameraAndSound()
     {
         GameObject soundObject = Make("SoundManager");
         soundObject.AddComponent<AudioSource>();

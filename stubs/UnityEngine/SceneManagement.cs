@@ -50,10 +50,10 @@ namespace UnityEngine.SceneManagement
                 if (loading.progress >= 0.9f)
                 {
                     AsyncOperation done = loading;
+                    loading = null;
                     Load(done.sceneName);
                     done.progress = 1f;
                     done.isDone = true;
-                    if (loading == done) loading = null;
                 }
             }
             if (pending != null)
