@@ -25,11 +25,7 @@ namespace UnityEngine
 
             List<MonoBehaviour> starting = toStart.Where(s => s != null && s.gameObject.activeSelf).ToList();
             toStart.RemoveAll(starting.Contains);
-            foreach (MonoBehaviour script in starting.Where(s => !s.awoken))
-            {
-                script.awoken = true;
-                script.Call("Awake");
-            }
+            foreach (MonoBehaviour script in starting) script.Call("Awake");
             foreach (MonoBehaviour script in starting.Where(s => s != null && s.enabled))
             {
                 script.started = true;

@@ -8,11 +8,10 @@ namespace UnityEngine
     {
         public Vector2 velocity;
         public float angularVelocity;
-        public float mass = 1f;
         public RigidbodyConstraints2D constraints;
 
-        public void AddForce(Vector2 force) { velocity += force * (Time.deltaTime / mass); }
-        public void AddTorque(float torque) { angularVelocity += torque * Time.deltaTime / mass; }
+        public void AddForce(Vector2 force) { velocity += force * Time.deltaTime; }
+        public void AddTorque(float torque) { angularVelocity += torque * Time.deltaTime; }
     }
 
     public class Collider2D : Behaviour
