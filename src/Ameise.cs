@@ -16,7 +16,7 @@ public class Ameise : MonoBehaviour
 
 	private void OnTriggerEnter2D(Collider2D coll)
 	{
-		// This blocks repeat hits for one second after any contact, so a creature lingering in the
+		// This blocks repeat hits for one second after a hit, so a creature lingering in the
 		// trigger is not drained every frame.
 		if (!this.inAction)
 		{
@@ -69,14 +69,12 @@ public class Ameise : MonoBehaviour
 				this.inAction = true;
 				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
 			}
-			// The growl plays only when a known creature was hit. Other tags still start the
-			// cooldown below.
+			// The growl and the cooldown start only when a known creature was hit.
 			if (flag)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Ameise_Grrrr, base.transform.position);
+				base.StartCoroutine(this.InActionProgress());
 			}
-			// The cooldown starts on every entry that passes the check, not only after a hit.
-			base.StartCoroutine(this.InActionProgress());
 		}
 	}
 

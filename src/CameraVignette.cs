@@ -81,6 +81,7 @@ public class CameraVignette : MonoBehaviour {
     if (!fadeOut) {
       scene2Load = scene;
       fadePosition = 0.4f;
+      isMenuScene = false;
       // For these menu scenes the loading text is cleared instead of showing a percentage.
       if (scene2Load == "AboutMenu" ||
         scene2Load == "LanguageMenu" ||
@@ -98,6 +99,7 @@ public class CameraVignette : MonoBehaviour {
     if (!fadeOut) {
       scene2Load = scene;
       fadePosition = 0.0f;
+      isMenuScene = false;
       if (scene2Load == "AboutMenu" ||
           scene2Load == "LanguageMenu" ||
           scene2Load == "MainMenu" ||

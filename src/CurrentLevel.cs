@@ -67,7 +67,7 @@ public static class CurrentLevel {
   }
 
   public static string GetFriendsScore() {
-    return string.Format ("{0} / {1} ({2} %)", savedFriendsCount, friendsCount, (Mathf.RoundToInt(savedFriendsCount / friendsCount * 100)));
+    return string.Format ("{0} / {1} ({2} %)", savedFriendsCount, friendsCount, (friendsCount == 0 ? 100 : Mathf.RoundToInt(savedFriendsCount / friendsCount * 100)));
   }
 
   public static string GetHealthScore() {
@@ -102,7 +102,8 @@ public static class CurrentLevel {
   public static LevelStatus GetLevelStatus() {
     float kleeblattScore = Mathf.RoundToInt(collectedKleeblattCount / kleeblattCount * 100);
     float healthScore = reneHealth;
-    float friendsScore = Mathf.RoundToInt(savedFriendsCount / friendsCount * 100);
+    // A level with no friends to save scores their part in full.
+    float friendsScore = friendsCount == 0 ? 100 : Mathf.RoundToInt(savedFriendsCount / friendsCount * 100);
 
     // Averages the three percentages. For example 80, 100 and 90 give 90, which is Gold. A score
     // below 70 stays Unlocked.

@@ -68,14 +68,12 @@ public class Fischy : MonoBehaviour
 				this.inAction = true;
 				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
 			}
-			// The sound plays only for tagged creatures. Any other collider still runs the
-			// cooldown.
+			// The sound and the cooldown start only for tagged creatures.
 			if (flag)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Fischy_Knurren, base.transform.position);
+				base.StartCoroutine(this.InActionProgress());
 			}
-			// Started for every entry that passes the check, matched or not.
-			base.StartCoroutine(this.InActionProgress());
 		}
 	}
 

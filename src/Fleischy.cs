@@ -66,9 +66,8 @@ public class Fleischy : MonoBehaviour
 			if (flag)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Fleischy_HangHang, base.transform.position);
+				base.StartCoroutine(this.InActionProgress());
 			}
-			// The cooldown runs even when the collider matched no creature tag.
-			base.StartCoroutine(this.InActionProgress());
 		}
 	}
 

@@ -100,9 +100,8 @@ public class Frosch : MonoBehaviour
 			if (flag)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+				base.StartCoroutine(this.InActionProgress());
 			}
-			// The cooldown starts even when the collider was not a creature.
-			base.StartCoroutine(this.InActionProgress());
 		}
 	}
 

@@ -48,5 +48,10 @@ public class FroschZunge : MonoBehaviour
 			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
 			coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
 		}
+		if (coll.gameObject.tag == "StinkySteve")
+		{
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
+		}
 	}
 }

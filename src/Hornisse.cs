@@ -72,10 +72,8 @@ public class Hornisse : MonoBehaviour
 			if (flag)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Hornisse_Pissed, base.transform.position);
+				base.StartCoroutine(this.InActionProgress());
 			}
-			// The cooldown begins on any entry that passes the check, including untagged
-			// colliders.
-			base.StartCoroutine(this.InActionProgress());
 		}
 	}
 

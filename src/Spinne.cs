@@ -64,9 +64,8 @@ public class Spinne : MonoBehaviour
 			if (flag)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Spinne_Bellen, base.transform.position);
+				base.StartCoroutine(this.InActionProgress());
 			}
-			// Runs after every entry that passes the check, even with no matching tag.
-			base.StartCoroutine(this.InActionProgress());
 		}
 	}
 

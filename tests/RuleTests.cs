@@ -90,6 +90,17 @@ public class RuleTests : GameTest
     }
 
     [Fact]
+    public void ALevelWithNoFriendsToSaveScoresTheirPartInFull()
+    {
+        CurrentLevel.StartLevel(1, 0);
+        CurrentLevel.SetKleeblattCount(10);
+        CurrentLevel.SetKleeblattCollectedCount(0);
+        CurrentLevel.SetReneHealth(100);
+        Assert.Equal(LevelStatus.Perfect, CurrentLevel.GetLevelStatus());
+        Assert.Equal("0 / 0 (100 %)", CurrentLevel.GetFriendsScore());
+    }
+
+    [Fact]
     public void TheLiveCloverTallyWinsAndAWorseResultKeepsTheSavedStatus()
     {
         GamePreferences.SetLevelStatus(1, LevelStatus.Gold);
