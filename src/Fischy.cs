@@ -19,57 +19,57 @@ public class Fischy : MonoBehaviour
 		// This one-second lockout stops one contact from landing repeated hits.
 		if (!this.inAction)
 		{
-			bool flag = false;
+			bool hit = false;
 			if (coll.gameObject.tag == "Rene")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(15, false);
 			}
 			if (coll.gameObject.tag == "Suzy")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<Suzy>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "BumblePete")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "HubertFly")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "ButterflyPenny")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "TinyTina")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "BettyBee")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "StinkySteve")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
 			}
 			// The sound and the cooldown start only for tagged creatures.
-			if (flag)
+			if (hit)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Fischy_Knurren, base.transform.position);
 				base.StartCoroutine(this.InActionProgress());

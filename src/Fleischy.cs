@@ -13,57 +13,57 @@ public class Fleischy : MonoBehaviour
 		// step.
 		if (!this.inAction)
 		{
-			bool flag = false;
+			bool hit = false;
 			if (coll.gameObject.tag == "Rene")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(20, false);
 			}
 			if (coll.gameObject.tag == "Suzy")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<Suzy>().DecreaseHealth(20);
 			}
 			if (coll.gameObject.tag == "BumblePete")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(20);
 			}
 			if (coll.gameObject.tag == "HubertFly")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(20);
 			}
 			if (coll.gameObject.tag == "ButterflyPenny")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(20);
 			}
 			if (coll.gameObject.tag == "TinyTina")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(20);
 			}
 			if (coll.gameObject.tag == "BettyBee")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(20);
 			}
 			if (coll.gameObject.tag == "StinkySteve")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(20);
 			}
 			// The bite sound plays only when a creature was actually hurt.
-			if (flag)
+			if (hit)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Fleischy_HangHang, base.transform.position);
 				base.StartCoroutine(this.InActionProgress());

@@ -19,57 +19,57 @@ public class Hornisse : MonoBehaviour
 		// Blocks further hits for one second, so staying in contact does not hit every frame.
 		if (!this.inAction)
 		{
-			bool flag = false;
+			bool hit = false;
 			if (coll.gameObject.tag == "Rene")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(15, false);
 			}
 			if (coll.gameObject.tag == "Suzy")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<Suzy>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "BumblePete")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "HubertFly")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "ButterflyPenny")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "TinyTina")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "BettyBee")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "StinkySteve")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
 			}
 			// The angry buzz plays only if one of the listed creatures was hit.
-			if (flag)
+			if (hit)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Hornisse_Pissed, base.transform.position);
 				base.StartCoroutine(this.InActionProgress());

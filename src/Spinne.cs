@@ -11,57 +11,57 @@ public class Spinne : MonoBehaviour
 		// A one-second lockout keeps repeated trigger entries from stacking damage.
 		if (!this.inAction)
 		{
-			bool flag = false;
+			bool hit = false;
 			if (coll.gameObject.tag == "Rene")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(15, false);
 			}
 			if (coll.gameObject.tag == "Suzy")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<Suzy>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "BumblePete")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "HubertFly")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "ButterflyPenny")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "TinyTina")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "BettyBee")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
 			}
 			if (coll.gameObject.tag == "StinkySteve")
 			{
-				flag = true;
+				hit = true;
 				this.inAction = true;
 				coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
 			}
 			// The sound plays only when a listed creature was damaged.
-			if (flag)
+			if (hit)
 			{
 				SoundManager.instance.PlaySoundFx(SoundFxFile.Spinne_Bellen, base.transform.position);
 				base.StartCoroutine(this.InActionProgress());
