@@ -9,7 +9,7 @@ public class Ameise : MonoBehaviour
 {
 	private void Start()
 	{
-		this.anim = base.GetComponent<Animator>();
+		this.anim = GetComponent<Animator>();
 		// The Animator picks its movement pattern from this inspector value.
 		this.anim.SetInteger("MoveType", this.moveType);
 	}
@@ -72,8 +72,8 @@ public class Ameise : MonoBehaviour
 			// The growl and the cooldown start only when a known creature was hit.
 			if (hit)
 			{
-				SoundManager.instance.PlaySoundFx(SoundFxFile.Ameise_Grrrr, base.transform.position);
-				base.StartCoroutine(this.InActionProgress());
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Ameise_Grrrr, transform.position);
+				StartCoroutine(this.InActionProgress());
 			}
 		}
 	}
@@ -85,7 +85,6 @@ public class Ameise : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.inAction = false;
-		yield break;
 	}
 
 	public int moveType;

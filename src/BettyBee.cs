@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -13,8 +12,8 @@ public class BettyBee : Players
 		this.force = 9f;
 		// Starts held in place until Rene bumps into it (see OnCollisionEnter2D).
 		this.stopPlayer = true;
-		this.anim = base.GetComponent<Animation>();
-		this.rigidBody = base.GetComponent<Rigidbody2D>();
+		this.anim = GetComponent<Animation>();
+		this.rigidBody = GetComponent<Rigidbody2D>();
 	}
 
 	private void FixedUpdate()
@@ -31,16 +30,16 @@ public class BettyBee : Players
 		if (!this.playerSaved)
 		{
 			this.playerSaved = true;
-			base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Betty_Jipey, base.transform.position);
+			GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Betty_Jipey, transform.position);
 			// Velocity is zeroed before the Rigidbody2D is destroyed, since Destroy takes effect
 			// only at the end of the frame.
 			this.rigidBody.velocity = new Vector2(0f, 0f);
 			this.anim.Play();
 			this.stopPlayer = true;
-			UnityEngine.Object.Destroy(this.rigidBody);
-			UnityEngine.Object.Destroy(base.gameObject.GetComponent<PolygonCollider2D>());
-			base.StartCoroutine(this.MovePlayerHome(pos));
+			Destroy(this.rigidBody);
+			Destroy(gameObject.GetComponent<PolygonCollider2D>());
+			StartCoroutine(this.MovePlayerHome(pos));
 		}
 	}
 
@@ -51,7 +50,7 @@ public class BettyBee : Players
 		if (coll.gameObject.tag == "Rene" && !this.playerSaved && this.stopPlayer)
 		{
 			this.stopPlayer = false;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Betty_HeyHey, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Betty_HeyHey, transform.position);
 		}
 		if (coll.gameObject.tag == "Dornen")
 		{
@@ -69,35 +68,35 @@ public class BettyBee : Players
 		if (!this.isHurt)
 		{
 			this.isHurt = true;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Betty_Aua, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Betty_Aua, transform.position);
 			// Health is not clamped below zero. A big hit can leave it negative, which still
 			// counts as lost.
 			this.health -= value;
 			if (this.health > 70)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
 			}
 			else if (this.health > 50)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
 			}
 			else if (this.health > 30)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
 			}
 			else
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[3];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[3];
 			}
 			// On loss no hurt coroutine starts, because the object is destroyed.
 			if (this.health <= 0)
 			{
 				PlayerLostController.instance.PlayerLost(LostPlayers.Betty_Fly);
-				UnityEngine.Object.Destroy(base.gameObject);
+				Destroy(gameObject);
 			}
 			else
 			{
-				base.StartCoroutine(this.HurtProgress());
+				StartCoroutine(this.HurtProgress());
 			}
 		}
 	}
@@ -109,7 +108,6 @@ public class BettyBee : Players
 	{
 		yield return new WaitForSeconds(3f);
 		this.isHurt = false;
-		yield break;
 	}
 
 	/// <summary>

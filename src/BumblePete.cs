@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -14,8 +13,8 @@ public class BumblePete : Players
 		this.health = 100;
 		// Held until Rene touches it.
 		this.stopPlayer = true;
-		this.anim = base.GetComponent<Animation>();
-		this.rigidBody = base.GetComponent<Rigidbody2D>();
+		this.anim = GetComponent<Animation>();
+		this.rigidBody = GetComponent<Rigidbody2D>();
 	}
 
 	private void FixedUpdate()
@@ -32,14 +31,14 @@ public class BumblePete : Players
 		if (!this.playerSaved)
 		{
 			this.playerSaved = true;
-			base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
-			SoundManager.instance.PlaySoundFx(SoundFxFile.BumblePete_Yippey, base.transform.position);
+			GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+			SoundManager.instance.PlaySoundFx(SoundFxFile.BumblePete_Yippey, transform.position);
 			this.rigidBody.velocity = new Vector2(0f, 0f);
 			this.anim.Play();
 			this.stopPlayer = true;
-			UnityEngine.Object.Destroy(this.rigidBody);
-			UnityEngine.Object.Destroy(base.gameObject.GetComponent<PolygonCollider2D>());
-			base.StartCoroutine(this.MovePlayerHome(pos));
+			Destroy(this.rigidBody);
+			Destroy(gameObject.GetComponent<PolygonCollider2D>());
+			StartCoroutine(this.MovePlayerHome(pos));
 		}
 	}
 
@@ -49,7 +48,7 @@ public class BumblePete : Players
 		if (coll.gameObject.tag == "Rene" && !this.playerSaved && this.stopPlayer)
 		{
 			this.stopPlayer = false;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.BumblePete_HeyHey, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.BumblePete_HeyHey, transform.position);
 		}
 		if (coll.gameObject.tag == "Dornen")
 		{
@@ -67,30 +66,30 @@ public class BumblePete : Players
 		if (!this.isHurt)
 		{
 			this.isHurt = true;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.BumblePete_Aua, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.BumblePete_Aua, transform.position);
 			// There is no clamp at zero, so health may go negative.
 			this.health -= value;
 			if (this.health > 70)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
 			}
 			else if (this.health > 40)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
 			}
 			else
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
 			}
 			// On loss the object is destroyed, so no lockout coroutine starts.
 			if (this.health <= 0)
 			{
 				PlayerLostController.instance.PlayerLost(LostPlayers.Bumble_Pete);
-				UnityEngine.Object.Destroy(base.gameObject);
+				Destroy(gameObject);
 			}
 			else
 			{
-				base.StartCoroutine(this.HurtProgress());
+				StartCoroutine(this.HurtProgress());
 			}
 		}
 	}
@@ -102,7 +101,6 @@ public class BumblePete : Players
 	{
 		yield return new WaitForSeconds(3f);
 		this.isHurt = false;
-		yield break;
 	}
 
 	/// <summary>

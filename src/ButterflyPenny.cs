@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -14,8 +13,8 @@ public class ButterflyPenny : Players
 		this.force = 19f;
 		// Stays put until Rene bumps it.
 		this.stopPlayer = true;
-		this.anim = base.GetComponent<Animation>();
-		this.rigidBody = base.GetComponent<Rigidbody2D>();
+		this.anim = GetComponent<Animation>();
+		this.rigidBody = GetComponent<Rigidbody2D>();
 	}
 
 	private void FixedUpdate()
@@ -32,14 +31,14 @@ public class ButterflyPenny : Players
 		if (!this.playerSaved)
 		{
 			this.playerSaved = true;
-			base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Penny_Jipey, base.transform.position);
+			GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Penny_Jipey, transform.position);
 			this.rigidBody.velocity = new Vector2(0f, 0f);
 			this.anim.Play();
 			this.stopPlayer = true;
-			UnityEngine.Object.Destroy(this.rigidBody);
-			UnityEngine.Object.Destroy(base.gameObject.GetComponent<PolygonCollider2D>());
-			base.StartCoroutine(this.MovePlayerHome(pos));
+			Destroy(this.rigidBody);
+			Destroy(gameObject.GetComponent<PolygonCollider2D>());
+			StartCoroutine(this.MovePlayerHome(pos));
 		}
 	}
 
@@ -49,7 +48,7 @@ public class ButterflyPenny : Players
 		if (coll.gameObject.tag == "Rene" && !this.playerSaved && this.stopPlayer)
 		{
 			this.stopPlayer = false;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Penny_HeyHey, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Penny_HeyHey, transform.position);
 		}
 		if (coll.gameObject.tag == "Dornen")
 		{
@@ -66,35 +65,35 @@ public class ButterflyPenny : Players
 		if (!this.isHurt)
 		{
 			this.isHurt = true;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Penny_Aua, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Penny_Aua, transform.position);
 			// Not clamped, so health can fall below zero before the loss check.
 			this.health -= value;
 			if (this.health > 70)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
 			}
 			else if (this.health > 50)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
 			}
 			else if (this.health > 30)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
 			}
 			else
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[3];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[3];
 			}
 			// The loss is reported, then the object is destroyed. The lockout coroutine is
 			// skipped.
 			if (this.health <= 0)
 			{
 				PlayerLostController.instance.PlayerLost(LostPlayers.Butterfly_Penny);
-				UnityEngine.Object.Destroy(base.gameObject);
+				Destroy(gameObject);
 			}
 			else
 			{
-				base.StartCoroutine(this.HurtProgress());
+				StartCoroutine(this.HurtProgress());
 			}
 		}
 	}
@@ -106,7 +105,6 @@ public class ButterflyPenny : Players
 	{
 		yield return new WaitForSeconds(3f);
 		this.isHurt = false;
-		yield break;
 	}
 
 	/// <summary>

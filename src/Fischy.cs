@@ -9,7 +9,7 @@ public class Fischy : MonoBehaviour
 {
 	private void Start()
 	{
-		this.anim = base.GetComponent<Animator>();
+		this.anim = GetComponent<Animator>();
 		// The Animator picks its swim pattern from this inspector value.
 		this.anim.SetInteger("MoveType", this.moveType);
 	}
@@ -71,8 +71,8 @@ public class Fischy : MonoBehaviour
 			// The sound and the cooldown start only for tagged creatures.
 			if (hit)
 			{
-				SoundManager.instance.PlaySoundFx(SoundFxFile.Fischy_Knurren, base.transform.position);
-				base.StartCoroutine(this.InActionProgress());
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Fischy_Knurren, transform.position);
+				StartCoroutine(this.InActionProgress());
 			}
 		}
 	}
@@ -84,7 +84,6 @@ public class Fischy : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.inAction = false;
-		yield break;
 	}
 
 	public int moveType;

@@ -65,8 +65,8 @@ public class Fleischy : MonoBehaviour
 			// The bite sound plays only when a creature was actually hurt.
 			if (hit)
 			{
-				SoundManager.instance.PlaySoundFx(SoundFxFile.Fleischy_HangHang, base.transform.position);
-				base.StartCoroutine(this.InActionProgress());
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Fleischy_HangHang, transform.position);
+				StartCoroutine(this.InActionProgress());
 			}
 		}
 	}
@@ -78,7 +78,6 @@ public class Fleischy : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.inAction = false;
-		yield break;
 	}
 
 	private bool inAction;

@@ -15,17 +15,17 @@ public class Frosch : MonoBehaviour
 	{
 		if (this.playSound1 && !this.isPlaying)
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Zunge_1, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Zunge_1, transform.position);
 			this.isPlaying = true;
-			base.StartCoroutine(this.PlayProgress());
+			StartCoroutine(this.PlayProgress());
 		}
 		// If both flags are set in the same step, only sound 1 plays, because isPlaying is already
 		// true here.
 		if (this.playSound2 && !this.isPlaying)
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Zunge_2, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Zunge_2, transform.position);
 			this.isPlaying = true;
-			base.StartCoroutine(this.PlayProgress());
+			StartCoroutine(this.PlayProgress());
 		}
 	}
 
@@ -36,7 +36,6 @@ public class Frosch : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.isPlaying = false;
-		yield break;
 	}
 
 	/// <summary>
@@ -99,8 +98,8 @@ public class Frosch : MonoBehaviour
 			}
 			if (hit)
 			{
-				SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
-				base.StartCoroutine(this.InActionProgress());
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
+				StartCoroutine(this.InActionProgress());
 			}
 		}
 	}
@@ -112,7 +111,6 @@ public class Frosch : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.inAction = false;
-		yield break;
 	}
 
 	public bool playSound1;

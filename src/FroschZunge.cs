@@ -15,42 +15,42 @@ public class FroschZunge : MonoBehaviour
 		// creatures.
 		if (coll.gameObject.tag == "Rene")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<RenePlayer>().DecreaseHealth(15, false);
 		}
 		if (coll.gameObject.tag == "Suzy")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<Suzy>().DecreaseHealth(15);
 		}
 		if (coll.gameObject.tag == "BumblePete")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<BumblePete>().DecreaseHealth(15);
 		}
 		if (coll.gameObject.tag == "HubertFly")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<HubertFly>().DecreaseHealth(15);
 		}
 		if (coll.gameObject.tag == "ButterflyPenny")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<ButterflyPenny>().DecreaseHealth(15);
 		}
 		if (coll.gameObject.tag == "TinyTina")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<TinyTina>().DecreaseHealth(15);
 		}
 		if (coll.gameObject.tag == "BettyBee")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<BettyBee>().DecreaseHealth(15);
 		}
 		if (coll.gameObject.tag == "StinkySteve")
 		{
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Frosch_Pissed, transform.position);
 			coll.gameObject.GetComponent<StinkySteve>().DecreaseHealth(15);
 		}
 	}

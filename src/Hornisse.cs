@@ -9,7 +9,7 @@ public class Hornisse : MonoBehaviour
 {
 	private void Start()
 	{
-		this.anim = base.GetComponent<Animator>();
+		this.anim = GetComponent<Animator>();
 		// The Animator selects the flight pattern from this inspector value.
 		this.anim.SetInteger("MoveType", this.moveType);
 	}
@@ -71,8 +71,8 @@ public class Hornisse : MonoBehaviour
 			// The angry buzz plays only if one of the listed creatures was hit.
 			if (hit)
 			{
-				SoundManager.instance.PlaySoundFx(SoundFxFile.Hornisse_Pissed, base.transform.position);
-				base.StartCoroutine(this.InActionProgress());
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Hornisse_Pissed, transform.position);
+				StartCoroutine(this.InActionProgress());
 			}
 		}
 	}
@@ -84,7 +84,6 @@ public class Hornisse : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.inAction = false;
-		yield break;
 	}
 
 	public int moveType;

@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using UnityEngine;
 
@@ -13,8 +12,8 @@ public class HubertFly : Players
 		this.force = 8f;
 		// Held until Rene collides with it.
 		this.stopPlayer = true;
-		this.anim = base.GetComponent<Animation>();
-		this.rigidBody = base.GetComponent<Rigidbody2D>();
+		this.anim = GetComponent<Animation>();
+		this.rigidBody = GetComponent<Rigidbody2D>();
 	}
 
 	private void FixedUpdate()
@@ -31,14 +30,14 @@ public class HubertFly : Players
 		if (!this.playerSaved)
 		{
 			this.playerSaved = true;
-			base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Hubert_Yippey, base.transform.position);
+			GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Hubert_Yippey, transform.position);
 			this.rigidBody.velocity = new Vector2(0f, 0f);
 			this.anim.Play();
 			this.stopPlayer = true;
-			UnityEngine.Object.Destroy(this.rigidBody);
-			UnityEngine.Object.Destroy(base.gameObject.GetComponent<PolygonCollider2D>());
-			base.StartCoroutine(this.MovePlayerHome(pos));
+			Destroy(this.rigidBody);
+			Destroy(gameObject.GetComponent<PolygonCollider2D>());
+			StartCoroutine(this.MovePlayerHome(pos));
 		}
 	}
 
@@ -48,7 +47,7 @@ public class HubertFly : Players
 		if (coll.gameObject.tag == "Rene" && !this.playerSaved && this.stopPlayer)
 		{
 			this.stopPlayer = false;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Hubert_HeyHey, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Hubert_HeyHey, transform.position);
 		}
 		if (coll.gameObject.tag == "Dornen")
 		{
@@ -66,34 +65,34 @@ public class HubertFly : Players
 		if (!this.isHurt)
 		{
 			this.isHurt = true;
-			SoundManager.instance.PlaySoundFx(SoundFxFile.Hubert_Aua, base.transform.position);
+			SoundManager.instance.PlaySoundFx(SoundFxFile.Hubert_Aua, transform.position);
 			// No lower clamp, so overkill damage leaves health negative.
 			this.health -= value;
 			if (this.health > 70)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[0];
 			}
 			else if (this.health > 50)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[1];
 			}
 			else if (this.health > 30)
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[2];
 			}
 			else
 			{
-				base.GetComponent<SpriteRenderer>().sprite = this.playerSprites[3];
+				GetComponent<SpriteRenderer>().sprite = this.playerSprites[3];
 			}
 			// On loss the object is destroyed instead of starting the lockout.
 			if (this.health <= 0)
 			{
 				PlayerLostController.instance.PlayerLost(LostPlayers.Hubert_Fly);
-				UnityEngine.Object.Destroy(base.gameObject);
+				Destroy(gameObject);
 			}
 			else
 			{
-				base.StartCoroutine(this.HurtProgress());
+				StartCoroutine(this.HurtProgress());
 			}
 		}
 	}
@@ -105,7 +104,6 @@ public class HubertFly : Players
 	{
 		yield return new WaitForSeconds(3f);
 		this.isHurt = false;
-		yield break;
 	}
 
 	/// <summary>

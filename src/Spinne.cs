@@ -63,8 +63,8 @@ public class Spinne : MonoBehaviour
 			// The sound plays only when a listed creature was damaged.
 			if (hit)
 			{
-				SoundManager.instance.PlaySoundFx(SoundFxFile.Spinne_Bellen, base.transform.position);
-				base.StartCoroutine(this.InActionProgress());
+				SoundManager.instance.PlaySoundFx(SoundFxFile.Spinne_Bellen, transform.position);
+				StartCoroutine(this.InActionProgress());
 			}
 		}
 	}
@@ -76,7 +76,6 @@ public class Spinne : MonoBehaviour
 	{
 		yield return new WaitForSeconds(1f);
 		this.inAction = false;
-		yield break;
 	}
 
 	private bool inAction;
