@@ -29,7 +29,7 @@ public class Zielkleeblatt : MonoBehaviour
     /// </summary>
     void OnTriggerEnter2D(Collider2D other)
     {
-        if (other.name.ToString() == "Suzy")
+        if (other.name == "Suzy")
         {
             isSuzySaved = true;
             // Each entry calls SetSavedFriend again; the Saved guard stops repeats only because
@@ -98,7 +98,7 @@ public class Zielkleeblatt : MonoBehaviour
                                 {
                                     // The hero is matched by object name, so the scene object must
                                     // be named exactly that.
-                                    if (other.name.ToString() == "Rene-Player")
+                                    if (other.name == "Rene-Player")
                                     {
                                         RenePlayer rene = renePlayer.GetComponent<RenePlayer>();
                                         // Health is stored before GameWon so the level keeps the
