@@ -104,8 +104,8 @@ public static class GamePreferences
         }
         else
         {
-            int music = PlayerPrefs.GetInt(IS_FX_ON);
-            if (music == 1)
+            int fx = PlayerPrefs.GetInt(IS_FX_ON);
+            if (fx == 1)
             {
                 return true;
             }

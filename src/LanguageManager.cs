@@ -103,11 +103,11 @@ using UnityEngine;
             // language, so adding a duplicate entry to the table breaks that lookup at runtime
             // instead of returning either row. A null or unknown key simply matches nothing. The
             // search is linear, about 230 rows with 23 keys in 10 languages.
-            LanguageText langaugeItem = languageDictionary.SingleOrDefault(x => x.Key == key && x.Language == currentLanguage);
+            LanguageText languageItem = languageDictionary.SingleOrDefault(x => x.Key == key && x.Language == currentLanguage);
             // The fallback is a fixed English sentence whatever the current language. It is
             // indistinguishable from real text, so callers cannot detect a miss except by
             // comparing against this exact string.
-            return (langaugeItem != null) ? langaugeItem.Value : "Key not found!";
+            return (languageItem != null) ? languageItem.Value : "Key not found!";
         }
 
         /*
