@@ -163,7 +163,7 @@ public static class GamePreferences
             int value = PlayerPrefs.GetInt(GAME_LANGUAGE);
             // A stored 0 (SystemSettings) means "follow the device", so the device language is
             // resolved on every read instead of being saved.
-            if (value == 0)
+            if (value == (int)GameLanguages.SystemSettings)
             {
                 switch (Application.systemLanguage)
                 {
@@ -263,11 +263,11 @@ public static class GamePreferences
             }
         }
 
-        // Finishing any level marks the next one as Unlocked (1) if it has no entry yet, and never
+        // Finishing any level marks the next one as Unlocked if it has no entry yet, and never
         // lowers a status the next level already has.
         if (!PlayerPrefs.HasKey(LEVEL_STATUS + (level + 1).ToString()))
         {
-            PlayerPrefs.SetInt(LEVEL_STATUS + (level + 1).ToString(), 1);
+            PlayerPrefs.SetInt(LEVEL_STATUS + (level + 1).ToString(), (int)LevelStatus.Unlocked);
         }
     }
 
