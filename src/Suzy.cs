@@ -1,13 +1,13 @@
 using System.Collections;
 using UnityEngine;
 
+/// <summary>
+/// Friend with three health sprites: above 70, 41 to 70, and 40 or less.
+/// </summary>
 public class Suzy : Players
 {
     // images of player
     public Sprite[] playerSprites;
-    /// <summary>
-    /// Friend with three health sprites: above 70, 41 to 70, and 40 or less.
-    /// </summary>
     private Animation anim;
     private Rigidbody2D rigidBody;
     private int health;
@@ -16,7 +16,7 @@ public class Suzy : Players
     void Start()
     {
         health = 100;
-		force = 15f; // 15
+		force = 15f;
         stopPlayer = true;
         anim = GetComponent<Animation>();
         rigidBody = GetComponent<Rigidbody2D>();
